@@ -3,7 +3,7 @@ namespace GTimeSync.Core
 	/// <summary>
 	/// Time server alias descriptor
 	/// </summary>
-	public class TimeServerDescriptor
+	public partial class TimeServerDescriptor
 	{
         private ProtocolEnum protocol = ProtocolEnum.TCP;
         private string hostName = string.Empty;
@@ -74,15 +74,5 @@ namespace GTimeSync.Core
 			set {mask = value;}
 		}
 
-
-		/// <summary>
-		/// To string
-		/// </summary>
-		public override string ToString()
-		{
-			// The host name is the list text, the delete prompt and the log line. Equals is not
-			// overridden, so comparisons stay by reference.
-			return hostName;
-		}
 	}
 }

@@ -2,57 +2,8 @@ using System;
 
 namespace GTimeSync.Core
 {
-  public class TimeServerDescriptor
+  public partial class TimeServerDescriptor
   {
-    #region Private fields
-    private ProtocolEnum protocol;
-    private string hostName = string.Empty;
-    /// <summary>
-    /// Defaults match the built-in servers: port 13 and the default parse mask.
-    /// </summary>
-    private int port = 13;
-    private string mask = TimeServer.DEFAULT_PARSE_MASK;
-    #endregion
-
-    #region Constructor
-    public TimeServerDescriptor()
-    { }
-
-    public TimeServerDescriptor(ProtocolEnum protocol, string hostName, int port, string mask)
-    {
-      this.protocol = protocol;
-      this.hostName = hostName;
-      this.port = port;
-      this.mask = mask;
-    }
-    #endregion
-
-    #region Public properties
-    public ProtocolEnum Protocol
-    {
-      get { return protocol; }
-      set { protocol = value; }
-    }
-
-    public string HostName
-    {
-      get { return hostName; }
-      set { hostName = value; }
-    }
-
-    public int Port
-    {
-      get { return port; }
-      set { port = value; }
-    }
-
-    public string Mask
-    {
-      get { return mask; }
-      set { mask = value; }
-    }
-    #endregion
-
     #region Helpers
     /// <summary>
     /// Equal only when protocol, host, port and mask all match; the string comparisons are

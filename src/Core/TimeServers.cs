@@ -52,7 +52,7 @@ namespace GTimeSync.Core
 		public void BringToFirst(TimeServerDescriptor descriptor)
 		{	
 			// If the descriptor is not in the list, Remove does nothing and Insert still adds it.
-			// Only the first matching reference is removed.
+			// Only the first equal entry is removed.
 			this.Remove(descriptor);
 			this.Insert(0, descriptor);			
 		}

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using GTimeSync.Core;
-using GTimeSync.Protocols;
 using GTimeSync.EventLog;
 
 using Microsoft.Win32;

@@ -55,7 +55,7 @@ namespace GTimeSync.Forms
 				for (int i = 0; i < servers.Count; i++)
 				{
 					// The descriptors themselves are the list items, and their ToString supplies
-					// the host name shown.
+					// the protocol://host:port text shown.
 					listBoxServers.Items.Add(servers[i]);
 				}
 			}
@@ -77,7 +77,7 @@ namespace GTimeSync.Forms
 
 			showServers();
 
-			// The list holds the same objects as the collection, so reselecting by reference finds
+			// The list holds the same objects as the collection, so reselecting the descriptor finds
 			// the moved or edited row. Passing null leaves nothing selected.
 			listBoxServers.SelectedItem = descriptor;
 		}
@@ -155,8 +155,8 @@ namespace GTimeSync.Forms
 				// ...].
 				for (int i = additionalServers.Count - 1; i >= 0; i--)
 				{
-					// Contains compares by reference, because TimeServerDescriptor does not
-					// override Equals.
+					// Contains compares with Equals, so an entry with the same protocol, host,
+					// port and mask counts as present.
 					if (!this.servers.Contains(additionalServers[i]))
 					{
 						this.servers.Insert(0, additionalServers[i]);

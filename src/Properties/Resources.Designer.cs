@@ -152,7 +152,7 @@ namespace GTimeSync.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Try connect to: {0}.
+        ///   Looks up a localized string similar to Try connect ({0}/{1}) to: {2}.
         /// </summary>
         internal static string MainForm_TryConnectFmt {
             get {
