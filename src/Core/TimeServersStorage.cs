@@ -15,7 +15,7 @@ namespace GTimeSync.Core
   /// </summary>
   public static class TimeServersStorage
   {
-    private const string REG_KEY = @"\Software\gTimeSync";
+    private const string REG_KEY = @"Software\gTimeSync";
     private const string REG_KEY_TIMESERVERS = "TimeServers";
     private const string DEFAULTS_FILE = "gTimeSync.xml";
 

@@ -184,6 +184,7 @@ namespace GTimeSync.Forms {
 			// buttonGet
 			// 
 			this.buttonGet.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.buttonGet.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular);
 			this.buttonGet.Location = new System.Drawing.Point(161, 134);
 			this.buttonGet.Name = "buttonGet";
 			this.buttonGet.Size = new System.Drawing.Size(90, 20);

@@ -86,7 +86,7 @@ namespace GTimeSync.Forms
 
       if (string.IsNullOrEmpty(textBoxPort.Text))
       {
-        Dialog.Error(Resources.TimeServerForm_HostNameEmpty);
+        Dialog.Error(Resources.TimeServerForm_PortEmpty);
         return false;
       }
 
