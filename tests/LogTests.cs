@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using GTimeSync.EventLog;
+using Xunit;
+
+namespace GTimeSync.Tests
+{
+  public class LogTests : ILogObserver
+  {
+    private readonly List<LogEventKind> seen = new List<LogEventKind>();
+
+    void ILogObserver.LogUpdated(LogEventArgs e)
+    {
+      seen.Add(e.LogEvent.Kind);
+    }
+
+    [Fact]
+    public void ObserverSeesEachEventAndTheClear()
+    {
+      Log.RegisterObserver(this);
+      Log.Clear();
+      Log.WriteInfo("i");
+      Log.WriteWarning("w");
+      Log.WriteError("e");
+      Log.WriteException(new Exception("x"));
+      Log.UnregisterObserver(this);
+
+      Assert.Equal("ClearLog Info Warning Error Exception", string.Join(" ", seen));
+      Assert.Equal("i\r\nw\r\ne\r\nx\r\n", Log.EventsToString());
+    }
+
+    [Fact]
+    public void SaveToFileWritesOneMessagePerLine()
+    {
+      string file = Path.GetTempFileName();
+      Log.Clear();
+      Log.WriteInfo("first");
+      Log.WriteError("second");
+      Log.SaveToFile(file);
+      Assert.Equal(new[] { "first", "second" }, File.ReadAllLines(file));
+    }
+
+    [Fact]
+    public void MailToHandsTheLogToTheMailClient()
+    {
+      string marker = Guid.NewGuid().ToString("N");
+      string outbox = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "tmail_outbox.txt");
+      Log.Clear();
+      Log.WriteInfo(marker);
+      Log.MailTo("author@mail.example", "subject");
+
+      string expected = "mailto:author@mail.example?subject=subject&body=" + marker;
+      for (int i = 0; i < 100 && !(File.Exists(outbox) && File.ReadAllText(outbox).Contains(expected)); i++)
+        Thread.Sleep(100);
+      Assert.Contains(expected, File.ReadAllText(outbox));
+    }
+  }
+}

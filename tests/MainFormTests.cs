@@ -1,0 +1,148 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using GTimeSync.Core;
+using GTimeSync.EventLog;
+using GTimeSync.Forms;
+using Xunit;
+
+namespace GTimeSync.Tests
+{
+  public class MainFormTests : ILogObserver
+  {
+    private MainForm form;
+    private string captionWhileWorking;
+    private bool pressStop;
+
+    void ILogObserver.LogUpdated(LogEventArgs e)
+    {
+      if (captionWhileWorking == null && e.LogEvent.Kind == LogEventKind.Info)
+      {
+        captionWhileWorking = Peers.Find<Button>(form, "buttonGet").Text;
+        if (pressStop)
+          Peers.Find<Button>(form, "buttonGet").PerformClick();
+      }
+    }
+
+    private string text(string name)
+    {
+      return Peers.Find<Control>(form, name).Text;
+    }
+
+    /// <summary>Shows the window over the list given and presses Get Time.</summary>
+    private void getTime(params TimeServerDescriptor[] servers)
+    {
+      Peers.UseFile(servers);
+      form = new MainForm();
+      form.Show();
+      Log.RegisterObserver(this);
+      Peers.Find<Button>(form, "buttonGet").PerformClick();
+      Log.UnregisterObserver(this);
+    }
+
+    [Fact]
+    public void WindowHasTheTabsAndMenusThatSwitchThem()
+    {
+      using (form = new MainForm())
+      {
+        form.Show();
+        TabControl tabs = Peers.Find<TabControl>(form, "tabControl");
+        Assert.Equal(new[] { "Time", "Log", "Servers", "About" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+        Assert.Equal(new[] { "Close", "Menu" }, form.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text));
+        Menu.MenuItemCollection menu = form.Menu.MenuItems[1].MenuItems;
+        Assert.Equal(new[] { "Get time", "Syncronize clock", "-", "Time", "Log", "Servers", "About" },
+          menu.Cast<MenuItem>().Select(m => m.Text));
+        for (int i = 6; i >= 3; i--)
+        {
+          menu[i].PerformClick();
+          Assert.Equal(i - 3, tabs.SelectedIndex);
+        }
+      }
+    }
+
+    [Fact]
+    public void AboutShowsTitleVersionCopyrightAndLicence()
+    {
+      using (form = new MainForm())
+      {
+        form.Show();
+        Assert.Equal("gTimeSync 1.0.0.0", Peers.Find<Label>(Peers.Find<HeaderControl>(form, "headerControl1"), "labelHeader").Text);
+        Assert.Equal("gTimeSync", Peers.Find<Label>(Peers.Find<HeaderControl>(form, "headerControl2"), "labelHeader").Text);
+        Assert.Equal("Copyright (c) 2009, Sample Author", text("labelCopyright"));
+        Assert.StartsWith("License: GNU GPL.", text("textBoxLicense"));
+      }
+    }
+
+    [Fact]
+    public void TimeHeaderShowsOnlyOnAPortraitScreen()
+    {
+      using (form = new MainForm())
+      {
+        form.Show();
+        System.Drawing.Rectangle screen = Screen.PrimaryScreen.Bounds;
+        Assert.Equal(screen.Width <= screen.Height, Peers.Find<HeaderControl>(form, "headerControl2").Visible);
+      }
+    }
+
+    [Fact]
+    public void GetTimeShowsTheFirstServerThatAnswers()
+    {
+      getTime(Peers.Refused(), Peers.Daytime(Peers.DaytimeText(Peers.Served)));
+      using (form)
+      {
+        Assert.Equal("Stop", captionWhileWorking);
+        Assert.Equal("Get Time", text("buttonGet"));
+        Assert.Equal(Peers.Served.ToString(), text("labelUTCTime"));
+        Assert.Equal(TimeZone.CurrentTimeZone.ToLocalTime(Peers.Served).ToString(), text("labelReferenceTime"));
+        Assert.NotEmpty(text("labelCurrentTime"));
+        Assert.Matches(@"^\d+:\d+ seconds (slow|fast)$", text("labelDeviation"));
+        Assert.Contains("Successfully attempt from tcp://127.0.0.1", text("textBoxCurrentServer"));
+        Assert.Equal(Log.EventsToString(), text("textBoxLog"));
+      }
+    }
+
+    [Fact]
+    public void WithNoAnswerUtcIsUnavailable()
+    {
+      getTime(Peers.Refused());
+      using (form)
+      {
+        Assert.Equal("Unavailable", text("labelUTCTime"));
+        Assert.Contains("Unable sync with any time server", Log.EventsToString());
+      }
+    }
+
+    [Fact]
+    public void StopEndsTheRunAfterTheCurrentServer()
+    {
+      pressStop = true;
+      TimeServerDescriptor second = Peers.Daytime(Peers.DaytimeText(Peers.Served));
+      getTime(Peers.Refused(), second);
+      using (form)
+      {
+        Assert.Equal("Unavailable", text("labelUTCTime"));
+        Assert.Contains("Stopped", Log.EventsToString());
+        Assert.DoesNotContain(second.ToString(), Log.EventsToString());
+      }
+    }
+
+    [Fact]
+    public void SyncronizeClockSetsTheDeviceClock()
+    {
+      DateTime served = DateTime.UtcNow.AddHours(1);
+      served = served.AddTicks(-(served.Ticks % TimeSpan.TicksPerSecond));
+      Peers.UseFile(Peers.Ntp(served));
+      using (form = new MainForm())
+      {
+        form.Show();
+        form.Menu.MenuItems[1].MenuItems[1].PerformClick();
+
+        Assert.True(Peers.Find<CheckBox>(form, "checkBoxSyncronize").Checked);
+        Assert.Contains("System clock syncronized", Log.EventsToString());
+        Assert.StartsWith("0", text("labelDeviation"));
+        TimeSpan deviation = WMSystemTime.GetLocalTime() - TimeZone.CurrentTimeZone.ToLocalTime(served);
+        Assert.InRange(deviation, TimeSpan.Zero, TimeSpan.FromSeconds(10));
+      }
+    }
+  }
+}
