@@ -73,6 +73,5 @@ namespace GTimeSync.Core
 			get {return mask;}
 			set {mask = value;}
 		}
-
 	}
 }
