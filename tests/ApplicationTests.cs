@@ -25,8 +25,7 @@ namespace GTimeSync.Tests
     [Fact]
     public void UnattendedSetsTheClockFromTheFirstServerThatAnswersAndSavesTheLog()
     {
-      DateTime served = DateTime.UtcNow.AddHours(-2);
-      served = served.AddTicks(-(served.Ticks % TimeSpan.TicksPerSecond));
+      DateTime served = Peers.WholeSeconds(DateTime.UtcNow.AddHours(-2));
       string home = runUnattended(Peers.Refused(), Peers.Daytime(Peers.DaytimeText(served)));
 
       Assert.Contains("System clock syncronized with:", File.ReadAllText(Path.Combine(home, "gTimeSync_Log.txt")));

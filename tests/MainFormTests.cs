@@ -8,11 +8,17 @@ using Xunit;
 
 namespace GTimeSync.Tests
 {
-  public class MainFormTests : ILogObserver
+  public class MainFormTests : ILogObserver, IDisposable
   {
     private MainForm form;
     private string captionWhileWorking;
     private bool pressStop;
+
+    /// <summary>Closing the window unregisters it from the log.</summary>
+    public void Dispose()
+    {
+      form.Close();
+    }
 
     void ILogObserver.LogUpdated(LogEventArgs e)
     {
@@ -29,12 +35,17 @@ namespace GTimeSync.Tests
       return Peers.Find<Control>(form, name).Text;
     }
 
+    private void show()
+    {
+      form = new MainForm();
+      form.Show();
+    }
+
     /// <summary>Shows the window over the list given and presses Get Time.</summary>
     private void getTime(params TimeServerDescriptor[] servers)
     {
       Peers.UseFile(servers);
-      form = new MainForm();
-      form.Show();
+      show();
       Log.RegisterObserver(this);
       Peers.Find<Button>(form, "buttonGet").PerformClick();
       Log.UnregisterObserver(this);
@@ -43,73 +54,58 @@ namespace GTimeSync.Tests
     [Fact]
     public void WindowHasTheTabsAndMenusThatSwitchThem()
     {
-      using (form = new MainForm())
+      show();
+      TabControl tabs = Peers.Find<TabControl>(form, "tabControl");
+      Assert.Equal(new[] { "Time", "Log", "Servers", "About" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+      Assert.Equal(new[] { "Close", "Menu" }, form.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text));
+      Menu.MenuItemCollection menu = form.Menu.MenuItems[1].MenuItems;
+      Assert.Equal(new[] { "Get time", "Syncronize clock", "-", "Time", "Log", "Servers", "About" },
+        menu.Cast<MenuItem>().Select(m => m.Text));
+      for (int i = 6; i >= 3; i--)
       {
-        form.Show();
-        TabControl tabs = Peers.Find<TabControl>(form, "tabControl");
-        Assert.Equal(new[] { "Time", "Log", "Servers", "About" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
-        Assert.Equal(new[] { "Close", "Menu" }, form.Menu.MenuItems.Cast<MenuItem>().Select(m => m.Text));
-        Menu.MenuItemCollection menu = form.Menu.MenuItems[1].MenuItems;
-        Assert.Equal(new[] { "Get time", "Syncronize clock", "-", "Time", "Log", "Servers", "About" },
-          menu.Cast<MenuItem>().Select(m => m.Text));
-        for (int i = 6; i >= 3; i--)
-        {
-          menu[i].PerformClick();
-          Assert.Equal(i - 3, tabs.SelectedIndex);
-        }
+        menu[i].PerformClick();
+        Assert.Equal(i - 3, tabs.SelectedIndex);
       }
     }
 
     [Fact]
     public void AboutShowsTitleVersionCopyrightAndLicence()
     {
-      using (form = new MainForm())
-      {
-        form.Show();
-        Assert.Equal("gTimeSync 1.0.0.0", Peers.Find<Label>(Peers.Find<HeaderControl>(form, "headerControl1"), "labelHeader").Text);
-        Assert.Equal("gTimeSync", Peers.Find<Label>(Peers.Find<HeaderControl>(form, "headerControl2"), "labelHeader").Text);
-        Assert.Equal("Copyright (c) 2009, Sample Author", text("labelCopyright"));
-        Assert.StartsWith("License: GNU GPL.", text("textBoxLicense"));
-      }
+      show();
+      Assert.Equal("gTimeSync 1.0.0.0", Peers.Find<Label>(Peers.Find<HeaderControl>(form, "headerControl1"), "labelHeader").Text);
+      Assert.Equal("gTimeSync", Peers.Find<Label>(Peers.Find<HeaderControl>(form, "headerControl2"), "labelHeader").Text);
+      Assert.Equal("Copyright (c) 2009, Sample Author", text("labelCopyright"));
+      Assert.StartsWith("License: GNU GPL.", text("textBoxLicense"));
     }
 
     [Fact]
     public void TimeHeaderShowsOnlyOnAPortraitScreen()
     {
-      using (form = new MainForm())
-      {
-        form.Show();
-        System.Drawing.Rectangle screen = Screen.PrimaryScreen.Bounds;
-        Assert.Equal(screen.Width <= screen.Height, Peers.Find<HeaderControl>(form, "headerControl2").Visible);
-      }
+      show();
+      System.Drawing.Rectangle screen = Screen.PrimaryScreen.Bounds;
+      Assert.Equal(screen.Width <= screen.Height, Peers.Find<HeaderControl>(form, "headerControl2").Visible);
     }
 
     [Fact]
     public void GetTimeShowsTheFirstServerThatAnswers()
     {
       getTime(Peers.Refused(), Peers.Daytime(Peers.DaytimeText(Peers.Served)));
-      using (form)
-      {
-        Assert.Equal("Stop", captionWhileWorking);
-        Assert.Equal("Get Time", text("buttonGet"));
-        Assert.Equal(Peers.Served.ToString(), text("labelUTCTime"));
-        Assert.Equal(TimeZone.CurrentTimeZone.ToLocalTime(Peers.Served).ToString(), text("labelReferenceTime"));
-        Assert.NotEmpty(text("labelCurrentTime"));
-        Assert.Matches(@"^\d+:\d+ seconds (slow|fast)$", text("labelDeviation"));
-        Assert.Contains("Successfully attempt from tcp://127.0.0.1", text("textBoxCurrentServer"));
-        Assert.Equal(Log.EventsToString(), text("textBoxLog"));
-      }
+      Assert.Equal("Stop", captionWhileWorking);
+      Assert.Equal("Get Time", text("buttonGet"));
+      Assert.Equal(Peers.Served.ToString(), text("labelUTCTime"));
+      Assert.Equal(TimeZone.CurrentTimeZone.ToLocalTime(Peers.Served).ToString(), text("labelReferenceTime"));
+      Assert.NotEmpty(text("labelCurrentTime"));
+      Assert.Matches(@"^\d+:\d+ seconds (slow|fast)$", text("labelDeviation"));
+      Assert.Contains("Successfully attempt from tcp://127.0.0.1", text("textBoxCurrentServer"));
+      Assert.Equal(Log.EventsToString(), text("textBoxLog"));
     }
 
     [Fact]
     public void WithNoAnswerUtcIsUnavailable()
     {
       getTime(Peers.Refused());
-      using (form)
-      {
-        Assert.Equal("Unavailable", text("labelUTCTime"));
-        Assert.Contains("Unable sync with any time server", Log.EventsToString());
-      }
+      Assert.Equal("Unavailable", text("labelUTCTime"));
+      Assert.Contains("Unable sync with any time server", Log.EventsToString());
     }
 
     [Fact]
@@ -118,31 +114,24 @@ namespace GTimeSync.Tests
       pressStop = true;
       TimeServerDescriptor second = Peers.Daytime(Peers.DaytimeText(Peers.Served));
       getTime(Peers.Refused(), second);
-      using (form)
-      {
-        Assert.Equal("Unavailable", text("labelUTCTime"));
-        Assert.Contains("Stopped", Log.EventsToString());
-        Assert.DoesNotContain(second.ToString(), Log.EventsToString());
-      }
+      Assert.Equal("Unavailable", text("labelUTCTime"));
+      Assert.Contains("Stopped", Log.EventsToString());
+      Assert.DoesNotContain(second.ToString(), Log.EventsToString());
     }
 
     [Fact]
     public void SyncronizeClockSetsTheDeviceClock()
     {
-      DateTime served = DateTime.UtcNow.AddHours(1);
-      served = served.AddTicks(-(served.Ticks % TimeSpan.TicksPerSecond));
+      DateTime served = Peers.WholeSeconds(DateTime.UtcNow.AddHours(1));
       Peers.UseFile(Peers.Ntp(served));
-      using (form = new MainForm())
-      {
-        form.Show();
-        form.Menu.MenuItems[1].MenuItems[1].PerformClick();
+      show();
+      form.Menu.MenuItems[1].MenuItems[1].PerformClick();
 
-        Assert.True(Peers.Find<CheckBox>(form, "checkBoxSyncronize").Checked);
-        Assert.Contains("System clock syncronized", Log.EventsToString());
-        Assert.StartsWith("0", text("labelDeviation"));
-        TimeSpan deviation = WMSystemTime.GetLocalTime() - TimeZone.CurrentTimeZone.ToLocalTime(served);
-        Assert.InRange(deviation, TimeSpan.Zero, TimeSpan.FromSeconds(10));
-      }
+      Assert.True(Peers.Find<CheckBox>(form, "checkBoxSyncronize").Checked);
+      Assert.Contains("System clock syncronized", Log.EventsToString());
+      Assert.StartsWith("0", text("labelDeviation"));
+      TimeSpan deviation = WMSystemTime.GetLocalTime() - TimeZone.CurrentTimeZone.ToLocalTime(served);
+      Assert.InRange(deviation, TimeSpan.Zero, TimeSpan.FromSeconds(10));
     }
   }
 }

@@ -23,6 +23,12 @@ namespace GTimeSync.Tests
     public static readonly string ListFile =
       Path.Combine(Path.GetDirectoryName(typeof(TimeServer).Assembly.Location), "gTimeSync.xml");
 
+    /// <summary>utc without its fraction of a second, as the servers send it.</summary>
+    public static DateTime WholeSeconds(DateTime utc)
+    {
+      return utc.AddTicks(-(utc.Ticks % TimeSpan.TicksPerSecond));
+    }
+
     public static string DaytimeText(DateTime utc)
     {
       return "\n61388 " + utc.ToString("yy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + " 00 0 0  50.0 UTC(NIST) *\n";
