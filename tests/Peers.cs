@@ -44,7 +44,7 @@ namespace GTimeSync.Tests
         using (TcpClient client = listener.AcceptTcpClient())
           client.GetStream().Write(Encoding.ASCII.GetBytes(text), 0, text.Length);
       });
-      return new TimeServerDescriptor(ProtocolEnum.TCP, "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, TimeServer.DEFAULT_PARSE_MASK);
+      return loopback(ProtocolEnum.TCP, ((IPEndPoint)listener.LocalEndpoint).Port);
     }
 
     /// <summary>A UDP peer that answers each request with an NTP reply whose transmit time is utc.</summary>
@@ -62,7 +62,7 @@ namespace GTimeSync.Tests
           reply[40 + i] = (byte)(seconds >> (24 - 8 * i));
         udp.Send(reply, reply.Length, from);
       });
-      return new TimeServerDescriptor(ProtocolEnum.UDP, "127.0.0.1", ((IPEndPoint)udp.Client.LocalEndPoint).Port, TimeServer.DEFAULT_PARSE_MASK);
+      return loopback(ProtocolEnum.UDP, ((IPEndPoint)udp.Client.LocalEndPoint).Port);
     }
 
     /// <summary>A TCP entry on a port that nothing listens on.</summary>
@@ -72,7 +72,12 @@ namespace GTimeSync.Tests
       listener.Start();
       int port = ((IPEndPoint)listener.LocalEndpoint).Port;
       listener.Stop();
-      return new TimeServerDescriptor(ProtocolEnum.TCP, "127.0.0.1", port, TimeServer.DEFAULT_PARSE_MASK);
+      return loopback(ProtocolEnum.TCP, port);
+    }
+
+    private static TimeServerDescriptor loopback(ProtocolEnum protocol, int port)
+    {
+      return new TimeServerDescriptor(protocol, "127.0.0.1", port, TimeServer.DEFAULT_PARSE_MASK);
     }
 
     private static void background(ThreadStart serveOne)
