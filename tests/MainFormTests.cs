@@ -1,5 +1,8 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using GTimeSync.Core;
 using GTimeSync.EventLog;
@@ -76,6 +79,22 @@ namespace GTimeSync.Tests
       Assert.Equal("gTimeSync", Peers.Find<Label>(Peers.Find<HeaderControl>(form, "headerControl2"), "labelHeader").Text);
       Assert.Equal("Copyright (c) 2009, Sample Author", text("labelCopyright"));
       Assert.StartsWith("License: GNU GPL.", text("textBoxLicense"));
+    }
+
+    [Fact]
+    public void HomeLinkGoesToTheBrowser()
+    {
+      string history = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "browser_history.txt");
+      File.Delete(history);
+      show();
+      LinkLabel link = Peers.Find<LinkLabel>(form, "linkLabelHome");
+      typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { EventArgs.Empty });
+
+      string expected = "http://www.homepage.example/gtimesync\n";
+      for (int i = 0; i < 100 && !(File.Exists(history) && File.ReadAllText(history) == expected); i++)
+        Thread.Sleep(100);
+      Assert.Equal(expected, File.ReadAllText(history));
+      Assert.True(form.Visible);
     }
 
     [Fact]
