@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Threading;
 using GTimeSync.EventLog;
 using Xunit;
 
@@ -52,9 +51,7 @@ namespace GTimeSync.Tests
       Log.MailTo("author@mail.example", "subject");
 
       string expected = "mailto:author@mail.example?subject=subject&body=" + marker;
-      for (int i = 0; i < 100 && !(File.Exists(outbox) && File.ReadAllText(outbox).Contains(expected)); i++)
-        Thread.Sleep(100);
-      Assert.Contains(expected, File.ReadAllText(outbox));
+      Assert.Contains(expected, Peers.WaitFor(outbox, expected));
     }
   }
 }

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using GTimeSync.Core;
 using GTimeSync.EventLog;
@@ -91,9 +90,7 @@ namespace GTimeSync.Tests
       typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(link, new object[] { EventArgs.Empty });
 
       string expected = "http://www.homepage.example/gtimesync\n";
-      for (int i = 0; i < 100 && !(File.Exists(history) && File.ReadAllText(history) == expected); i++)
-        Thread.Sleep(100);
-      Assert.Equal(expected, File.ReadAllText(history));
+      Assert.Equal(expected, Peers.WaitFor(history, expected));
       Assert.True(form.Visible);
     }
 

@@ -95,6 +95,14 @@ namespace GTimeSync.Tests
       TimeServersStorage.Save(list);
     }
 
+    /// <summary>Waits up to 10 s for a stand-in to write text into file; returns what the file holds.</summary>
+    public static string WaitFor(string file, string text)
+    {
+      for (int i = 0; i < 100 && !(File.Exists(file) && File.ReadAllText(file).Contains(text)); i++)
+        Thread.Sleep(100);
+      return File.ReadAllText(file);
+    }
+
     public static T Find<T>(Control parent, string name) where T : Control
     {
       return (T)parent.Controls.Find(name, true)[0];
