@@ -18,7 +18,13 @@ namespace GTimeSync.Tests
       start.UseShellExecute = false;
       start.EnvironmentVariables["HOME"] = home;
       using (Process process = Process.Start(start))
-        Assert.True(process.WaitForExit(60000));
+      {
+        // A run that hangs is stopped, so that it fails the test and not the whole test run.
+        bool exited = process.WaitForExit(60000);
+        if (!exited)
+          process.Kill();
+        Assert.True(exited);
+      }
       return home;
     }
 
@@ -26,7 +32,8 @@ namespace GTimeSync.Tests
     public void UnattendedSetsTheClockFromTheFirstServerThatAnswersAndSavesTheLog()
     {
       DateTime served = Peers.WholeSeconds(DateTime.UtcNow.AddHours(-2));
-      string home = runUnattended(Peers.Refused(), Peers.Daytime(Peers.DaytimeText(served)));
+      // An NTP server that never answers gives up after its timeout, and the next server is tried.
+      string home = runUnattended(Peers.Refused(), Peers.Silent(), Peers.Daytime(Peers.DaytimeText(served)));
 
       Assert.Contains("System clock syncronized with:", File.ReadAllText(Path.Combine(home, "gTimeSync_Log.txt")));
       // The device clock of that home folder follows the served time.

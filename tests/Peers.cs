@@ -65,6 +65,18 @@ namespace GTimeSync.Tests
       return loopback(ProtocolEnum.UDP, ((IPEndPoint)udp.Client.LocalEndPoint).Port);
     }
 
+    /// <summary>A UDP peer that reads each request and never answers, as when a packet is lost.</summary>
+    public static TimeServerDescriptor Silent()
+    {
+      UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
+      background(() =>
+      {
+        IPEndPoint from = null;
+        udp.Receive(ref from);
+      });
+      return loopback(ProtocolEnum.UDP, ((IPEndPoint)udp.Client.LocalEndPoint).Port);
+    }
+
     /// <summary>A TCP entry on a port that nothing listens on.</summary>
     public static TimeServerDescriptor Refused()
     {

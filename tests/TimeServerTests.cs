@@ -1,4 +1,9 @@
 using System;
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using GTimeSync.Core;
 using Xunit;
 
@@ -21,6 +26,36 @@ namespace GTimeSync.Tests
         new TimeServer(Peers.Daytime("\n61388 26-12-14  9:05:07 00 0 0\n")).GetDateTime());
       Assert.Throws<FormatException>(() =>
         new TimeServer(Peers.Daytime("\nno daytime text in this line\n")).GetDateTime());
+    }
+
+    [Fact]
+    public void ForceConnectionWaitsForTheWebServerToAnswer()
+    {
+      // The web request goes through a loopback proxy that answers after a second.
+      TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+      listener.Start();
+      new Thread(() =>
+      {
+        using (TcpClient client = listener.AcceptTcpClient())
+        {
+          client.GetStream().Read(new byte[4096], 0, 4096);
+          Thread.Sleep(1000);
+          byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: 0\r\n\r\n");
+          client.GetStream().Write(answer, 0, answer.Length);
+        }
+      }) { IsBackground = true }.Start();
+      IWebProxy own = WebRequest.DefaultWebProxy;
+      WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+      try
+      {
+        Stopwatch watch = Stopwatch.StartNew();
+        TimeServer.ForceConnection();
+        Assert.InRange(watch.ElapsedMilliseconds, 1000, 5000);
+      }
+      finally
+      {
+        WebRequest.DefaultWebProxy = own;
+      }
     }
 
     [Fact]

@@ -68,7 +68,7 @@ namespace GTimeSync.Core
 			// Any reachable web server is enough; the request only exists to bring the link up.
 			// The response is closed so the connection is released.
 			HttpWebRequest request = HttpWebRequest.Create("http://www.w3.org") as HttpWebRequest;
-			request.Timeout = 5;
+			request.Timeout = 5000;
 			request.UserAgent = "gTimeSync";
 
 			try
@@ -118,10 +118,11 @@ namespace GTimeSync.Core
 			int bytesSize = 64;
 			
 			byte[] bufferBytesIn = new byte[bytesSize];
-			TcpClient timeTCP = new TcpClient();
-			
-			timeTCP.Connect(ip, descriptor.Port);
-			timeTCP.GetStream().Read(bufferBytesIn, 0, Convert.ToInt16(bytesSize));
+			using (TcpClient timeTCP = new TcpClient())
+			{
+				timeTCP.Connect(ip, descriptor.Port);
+				timeTCP.GetStream().Read(bufferBytesIn, 0, Convert.ToInt16(bytesSize));
+			}
 
 			// The full 64 bytes are decoded, so bytes that were not received appear as NUL
 			// characters. Mask positions index into this 64-character string, so a mask longer
@@ -233,12 +234,16 @@ namespace GTimeSync.Core
 
 			IPEndPoint ep = new IPEndPoint(ip, descriptor.Port);
 	
-			UdpClient timeUDP = new UdpClient();
-			timeUDP.Connect(ep);
-            
-			timeUDP.Send(bufferBytesIn, bufferBytesIn.Length);
-            
-			bufferBytesIn = timeUDP.Receive(ref ep);
+			using (UdpClient timeUDP = new UdpClient())
+			{
+				// A server that does not answer, or a lost packet, fails after 5 s.
+				timeUDP.Client.ReceiveTimeout = 5000;
+				timeUDP.Connect(ep);
+
+				timeUDP.Send(bufferBytesIn, bufferBytesIn.Length);
+
+				bufferBytesIn = timeUDP.Receive(ref ep);
+			}
 
 			EventLog.Log.WriteInfo(BitConverter.ToString(bufferBytesIn));
 
