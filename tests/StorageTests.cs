@@ -41,7 +41,7 @@ namespace GTimeSync.Tests
     {
       ApplicationEnvironment.ParseArgs(new[] { device });
       File.Delete(Peers.ListFile);
-      Registry.Users.CreateSubKey(@"Software\gTimeSync").DeleteValue("TimeServers", false);
+      Registry.CurrentUser.CreateSubKey(@"Software\gTimeSync").DeleteValue("TimeServers", false);
 
       TimeServers defaults = TimeServersStorage.GetTimeServers();
       Assert.Equal(4, defaults.Count);
@@ -57,7 +57,7 @@ namespace GTimeSync.Tests
       if (device == "-sf")
         Assert.Equal(xml, File.ReadAllText(Peers.ListFile));
       else
-        Assert.Equal(xml, Registry.Users.OpenSubKey(@"Software\gTimeSync").GetValue("TimeServers"));
+        Assert.Equal(xml, Registry.CurrentUser.OpenSubKey(@"Software\gTimeSync").GetValue("TimeServers"));
     }
   }
 }

@@ -68,7 +68,7 @@ namespace GTimeSync.Core
 
     #region Save methods
     /// <summary>
-    /// Сохранение серверов в регистр (HKEY_USERS)
+    /// Сохранение серверов в регистр (HKEY_CURRENT_USER)
     /// </summary>
     public static void Save(TimeServers servers)
     {
@@ -96,7 +96,7 @@ namespace GTimeSync.Core
 
     private static void saveToRegistry(string value)
     {
-      RegistryKey key = Registry.Users.CreateSubKey(REG_KEY);
+      RegistryKey key = Registry.CurrentUser.CreateSubKey(REG_KEY);
       key.SetValue(REG_KEY_TIMESERVERS, value);
       key.Close();
     }
@@ -112,7 +112,7 @@ namespace GTimeSync.Core
 
     #region Load methods
     /// <summary>
-    /// Загрузка серверов из регистра (HKEY_USERS)
+    /// Загрузка серверов из регистра (HKEY_CURRENT_USER)
     /// </summary>
     public static TimeServers Load()
     {
@@ -151,8 +151,9 @@ namespace GTimeSync.Core
       string data = string.Empty;
       try
       {
-        RegistryKey key = Registry.Users.CreateSubKey(REG_KEY);
+        RegistryKey key = Registry.CurrentUser.CreateSubKey(REG_KEY);
         data = (string)key.GetValue(REG_KEY_TIMESERVERS, string.Empty);
+        key.Close();
       }
       catch
       { }
