@@ -48,9 +48,11 @@ namespace GTimeSync.Tests
       string outbox = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "tmail_outbox.txt");
       Log.Clear();
       Log.WriteInfo(marker);
+      Log.WriteInfo("a&b #1");
       Log.MailTo("author@mail.example", "subject");
 
-      string expected = "mailto:author@mail.example?subject=subject&body=" + marker;
+      // The body is escaped, so its ampersands, hash signs and line breaks stay in it.
+      string expected = "mailto:author@mail.example?subject=subject&body=" + marker + "%0D%0Aa%26b%20%231%0D%0A";
       Assert.Contains(expected, Peers.WaitFor(outbox, expected));
     }
   }

@@ -97,7 +97,7 @@ namespace GTimeSync.EventLog
       ProcessStartInfo p = new ProcessStartInfo();
       p.FileName = @"\windows\tmail.exe";
       // The whole log becomes the body of a mailto URI that is handed to the device mail client.
-      p.Arguments = "mailto:" + address + "?subject=" + subject + "&body=" + EventsToString();
+      p.Arguments = "mailto:" + address + "?subject=" + subject + "&body=" + Uri.EscapeDataString(EventsToString());
       p.UseShellExecute = true;
       Process.Start(p);
     }
