@@ -65,8 +65,8 @@ namespace GTimeSync.EventLog
 
     public void WriteException(Exception e, bool extInfo)
     {
-      // Logs the full ToString, which includes the exception type and stack trace.
-      WriteEvent(LogEventKind.Exception, e.ToString());
+      // With extInfo, the full ToString, which includes the exception type and stack trace.
+      WriteEvent(LogEventKind.Exception, extInfo ? e.ToString() : e.Message);
     }
 
     public string EventsToString()

@@ -55,7 +55,8 @@ namespace GTimeSync.Forms
     {
       base.OnPaint(e);
       Rectangle rc = this.ClientRectangle;
-      e.Graphics.DrawLine(new Pen(Color.Black, 2), rc.Location.X, rc.Size.Height, rc.Size.Width, rc.Size.Height);
+      using (Pen pen = new Pen(Color.Black, 2))
+        e.Graphics.DrawLine(pen, rc.Location.X, rc.Size.Height, rc.Size.Width, rc.Size.Height);
     }
   }
 }

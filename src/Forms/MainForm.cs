@@ -231,7 +231,7 @@ namespace GTimeSync.Forms {
 		private string getTimeSpanCaption(DateTime dt1, DateTime dt2) {
 			TimeSpan ts = dt1 - dt2;
 
-			string s = string.Format("{0}:{1}", Math.Abs((long)ts.TotalMinutes), Math.Abs(ts.Seconds));
+			string s = string.Format("{0}:{1:00}", Math.Abs((long)ts.TotalMinutes), Math.Abs(ts.Seconds));
 
 			if(ts.Ticks < 0) {
 				return string.Format(Resources.MainForm_DeviationSlowFmt, s);

@@ -78,7 +78,7 @@ namespace GTimeSync.Forms
     /// </summary>
     private bool validateControls()
     {
-      if (string.IsNullOrEmpty(textBoxHostName.Text))
+      if (string.IsNullOrEmpty(textBoxHostName.Text.Trim()))
       {
         Dialog.Error(Resources.TimeServerForm_HostNameEmpty );
         return false;
