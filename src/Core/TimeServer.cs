@@ -121,7 +121,7 @@ namespace GTimeSync.Core
 			using (TcpClient timeTCP = new TcpClient())
 			{
 				timeTCP.Connect(ip, descriptor.Port);
-				timeTCP.GetStream().Read(bufferBytesIn, 0, Convert.ToInt16(bytesSize));
+				timeTCP.GetStream().Read(bufferBytesIn, 0, bytesSize);
 			}
 
 			// The full 64 bytes are decoded, so bytes that were not received appear as NUL
@@ -177,9 +177,7 @@ namespace GTimeSync.Core
 			EventLog.Log.WriteInfo(string.Format(Properties.Resources.TimeServer_Log_ParseValueFmt, datetime));
 			EventLog.Log.WriteInfo(string.Format(Properties.Resources.TimeServer_Log_ParseFormatFmt, format));
 
-			DateTime time = DateTime.ParseExact(datetime, format, System.Globalization.CultureInfo.InvariantCulture);
-	
-			return time;
+			return DateTime.ParseExact(datetime, format, System.Globalization.CultureInfo.InvariantCulture);
 		}
 	
 
@@ -261,10 +259,7 @@ namespace GTimeSync.Core
 
 			// The NTP era starts in 1900. Only whole seconds are added, so the result has
 			// one-second precision.
-			DateTime date = new DateTime(1900, 1, 1);
-			date = date.AddSeconds(intpart);
-			
-			return date;		
+			return new DateTime(1900, 1, 1).AddSeconds(intpart);
 		}
 	}
 }

@@ -73,7 +73,7 @@ namespace GTimeSync.Forms {
 			Rectangle r = Screen.PrimaryScreen.Bounds;
 
 			// A square screen counts as portrait.
-			return r.Width > Screen.PrimaryScreen.Bounds.Height;
+			return r.Width > r.Height;
 		}
 		private void setDisplayMode() {
 			headerControl2.Visible = !isLandscape();
