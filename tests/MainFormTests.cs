@@ -74,8 +74,8 @@ namespace GTimeSync.Tests
     public void AboutShowsTitleVersionCopyrightAndLicence()
     {
       show();
-      Assert.Equal("gTimeSync 1.0.0.0", Peers.Find<Label>(Peers.Find<HeaderControl>(form, "headerControl1"), "labelHeader").Text);
-      Assert.Equal("gTimeSync", Peers.Find<Label>(Peers.Find<HeaderControl>(form, "headerControl2"), "labelHeader").Text);
+      Assert.Equal("gTimeSync 1.0.0.0", Peers.Find<Label>(Peers.Find<HeaderControl>(form, "headerControlAbout"), "labelHeader").Text);
+      Assert.Equal("gTimeSync", Peers.Find<Label>(Peers.Find<HeaderControl>(form, "headerControlTime"), "labelHeader").Text);
       Assert.Equal("Copyright (c) 2009, Sample Author", text("labelCopyright"));
       Assert.StartsWith("License: GNU GPL.", text("textBoxLicense"));
     }
@@ -99,7 +99,7 @@ namespace GTimeSync.Tests
     {
       show();
       System.Drawing.Rectangle screen = Screen.PrimaryScreen.Bounds;
-      Assert.Equal(screen.Width <= screen.Height, Peers.Find<HeaderControl>(form, "headerControl2").Visible);
+      Assert.Equal(screen.Width <= screen.Height, Peers.Find<HeaderControl>(form, "headerControlTime").Visible);
     }
 
     [Fact]

@@ -26,7 +26,7 @@ namespace GTimeSync.Forms {
 			this.labelReferenceTime = new System.Windows.Forms.Label();
 			this.labelReferenceCaption = new System.Windows.Forms.Label();
 			this.buttonGet = new System.Windows.Forms.Button();
-			this.headerControl2 = new HeaderControl();
+			this.headerControlTime = new HeaderControl();
 			this.tabPageLog = new System.Windows.Forms.TabPage();
 			this.textBoxLog = new System.Windows.Forms.TextBox();
 			this.contextMenuLog = new System.Windows.Forms.ContextMenu();
@@ -38,7 +38,7 @@ namespace GTimeSync.Forms {
 			this.tabPageAbout = new System.Windows.Forms.TabPage();
 			this.labelCopyright = new System.Windows.Forms.Label();
 			this.textBoxLicense = new System.Windows.Forms.TextBox();
-			this.headerControl1 = new HeaderControl();
+			this.headerControlAbout = new HeaderControl();
 			this.linkLabelHome = new System.Windows.Forms.LinkLabel();
 			this.timerShow = new System.Windows.Forms.Timer();
 			this.mainMenu = new System.Windows.Forms.MainMenu();
@@ -75,7 +75,7 @@ namespace GTimeSync.Forms {
 			// tabPageTime
 			// 
 			this.tabPageTime.Controls.Add(this.panelSurface);
-			this.tabPageTime.Controls.Add(this.headerControl2);
+			this.tabPageTime.Controls.Add(this.headerControlTime);
 			this.tabPageTime.Location = new System.Drawing.Point(0, 0);
 			this.tabPageTime.Name = "tabPageTime";
 			this.tabPageTime.Size = new System.Drawing.Size(257, 236);
@@ -192,14 +192,14 @@ namespace GTimeSync.Forms {
 			this.buttonGet.Text = "Get time";
 			this.buttonGet.Click += new System.EventHandler(this.buttonGet_Click);
 			// 
-			// headerControl2
+			// headerControlTime
 			// 
-			this.headerControl2.BackColor = System.Drawing.SystemColors.Window;
-			this.headerControl2.Dock = System.Windows.Forms.DockStyle.Top;
-			this.headerControl2.Location = new System.Drawing.Point(0, 0);
-			this.headerControl2.Name = "headerControl2";
-			this.headerControl2.Size = new System.Drawing.Size(257, 68);
-			this.headerControl2.TabIndex = 2;
+			this.headerControlTime.BackColor = System.Drawing.SystemColors.Window;
+			this.headerControlTime.Dock = System.Windows.Forms.DockStyle.Top;
+			this.headerControlTime.Location = new System.Drawing.Point(0, 0);
+			this.headerControlTime.Name = "headerControlTime";
+			this.headerControlTime.Size = new System.Drawing.Size(257, 68);
+			this.headerControlTime.TabIndex = 2;
 			// 
 			// tabPageLog
 			// 
@@ -262,7 +262,7 @@ namespace GTimeSync.Forms {
 			// 
 			this.tabPageAbout.Controls.Add(this.labelCopyright);
 			this.tabPageAbout.Controls.Add(this.textBoxLicense);
-			this.tabPageAbout.Controls.Add(this.headerControl1);
+			this.tabPageAbout.Controls.Add(this.headerControlAbout);
 			this.tabPageAbout.Controls.Add(this.linkLabelHome);
 			this.tabPageAbout.Location = new System.Drawing.Point(0, 0);
 			this.tabPageAbout.Name = "tabPageAbout";
@@ -289,15 +289,15 @@ namespace GTimeSync.Forms {
 			this.textBoxLicense.TabIndex = 6;
 			this.textBoxLicense.TabStop = false;
 			// 
-			// headerControl1
+			// headerControlAbout
 			// 
-			this.headerControl1.BackColor = System.Drawing.SystemColors.Window;
-			this.headerControl1.Dock = System.Windows.Forms.DockStyle.Top;
-			this.headerControl1.Location = new System.Drawing.Point(0, 0);
-			this.headerControl1.Name = "headerControl1";
-			this.headerControl1.ShowVersion = true;
-			this.headerControl1.Size = new System.Drawing.Size(257, 68);
-			this.headerControl1.TabIndex = 5;
+			this.headerControlAbout.BackColor = System.Drawing.SystemColors.Window;
+			this.headerControlAbout.Dock = System.Windows.Forms.DockStyle.Top;
+			this.headerControlAbout.Location = new System.Drawing.Point(0, 0);
+			this.headerControlAbout.Name = "headerControlAbout";
+			this.headerControlAbout.ShowVersion = true;
+			this.headerControlAbout.Size = new System.Drawing.Size(257, 68);
+			this.headerControlAbout.TabIndex = 5;
 			// 
 			// linkLabelHome
 			// 
@@ -397,8 +397,8 @@ namespace GTimeSync.Forms {
 		private System.Windows.Forms.TabPage tabPageAbout;
 		private System.Windows.Forms.LinkLabel linkLabelHome;
 		private System.Windows.Forms.TextBox textBoxLog;
-		private HeaderControl headerControl1;
-		private HeaderControl headerControl2;
+		private HeaderControl headerControlAbout;
+		private HeaderControl headerControlTime;
 		private System.Windows.Forms.Timer timerShow;
 		private TimeServersControl serversControl;
 		private System.Windows.Forms.TextBox textBoxLicense;

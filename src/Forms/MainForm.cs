@@ -76,7 +76,7 @@ namespace GTimeSync.Forms {
 			return r.Width > r.Height;
 		}
 		private void setDisplayMode() {
-			headerControl2.Visible = !isLandscape();
+			headerControlTime.Visible = !isLandscape();
 		}
 
 		#region [Time Methods]
