@@ -11,12 +11,12 @@ namespace GTimeSync.Core
         /// Register alias
         /// </summary>
         /// <param name="protocol"></param>
-        /// <param name="url"></param>
+        /// <param name="hostName"></param>
         /// <param name="port"></param>
         /// <param name="mask"></param>
-        public void Register(ProtocolEnum protocol, string url, int port, string mask)
+        public void Register(ProtocolEnum protocol, string hostName, int port, string mask)
         {	
-	        TimeServerDescriptor d = new TimeServerDescriptor(protocol, url, port, mask);
+	        TimeServerDescriptor d = new TimeServerDescriptor(protocol, hostName, port, mask);
 	        this.Register(d);
         }
 
