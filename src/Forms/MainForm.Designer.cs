@@ -31,7 +31,7 @@ namespace GTimeSync.Forms {
 			this.textBoxLog = new System.Windows.Forms.TextBox();
 			this.contextMenuLog = new System.Windows.Forms.ContextMenu();
 			this.menuItemLogSaveToFile = new System.Windows.Forms.MenuItem();
-			this.menuItem2 = new System.Windows.Forms.MenuItem();
+			this.menuItemSeparator1 = new System.Windows.Forms.MenuItem();
 			this.menuItemLogMailTo = new System.Windows.Forms.MenuItem();
 			this.tabPageServers = new System.Windows.Forms.TabPage();
 			this.serversControl = new TimeServersControl();
@@ -46,7 +46,7 @@ namespace GTimeSync.Forms {
 			this.menuItemMenu = new System.Windows.Forms.MenuItem();
 			this.menuItemGetTime = new System.Windows.Forms.MenuItem();
 			this.menuItemSyncronize = new System.Windows.Forms.MenuItem();
-			this.menuItem3 = new System.Windows.Forms.MenuItem();
+			this.menuItemSeparator2 = new System.Windows.Forms.MenuItem();
 			this.menuItemGoTime = new System.Windows.Forms.MenuItem();
 			this.menuItemGoLog = new System.Windows.Forms.MenuItem();
 			this.menuItemGoServers = new System.Windows.Forms.MenuItem();
@@ -225,7 +225,7 @@ namespace GTimeSync.Forms {
 			// contextMenuLog
 			// 
 			this.contextMenuLog.MenuItems.Add(this.menuItemLogSaveToFile);
-			this.contextMenuLog.MenuItems.Add(this.menuItem2);
+			this.contextMenuLog.MenuItems.Add(this.menuItemSeparator1);
 			this.contextMenuLog.MenuItems.Add(this.menuItemLogMailTo);
 			// 
 			// menuItemLogSaveToFile
@@ -233,9 +233,9 @@ namespace GTimeSync.Forms {
 			this.menuItemLogSaveToFile.Text = "Save to file...";
 			this.menuItemLogSaveToFile.Click += new System.EventHandler(this.menuItemLogSaveToFile_Click);
 			// 
-			// menuItem2
+			// menuItemSeparator1
 			// 
-			this.menuItem2.Text = "-";
+			this.menuItemSeparator1.Text = "-";
 			// 
 			// menuItemLogMailTo
 			// 
@@ -327,7 +327,7 @@ namespace GTimeSync.Forms {
 			// 
 			this.menuItemMenu.MenuItems.Add(this.menuItemGetTime);
 			this.menuItemMenu.MenuItems.Add(this.menuItemSyncronize);
-			this.menuItemMenu.MenuItems.Add(this.menuItem3);
+			this.menuItemMenu.MenuItems.Add(this.menuItemSeparator2);
 			this.menuItemMenu.MenuItems.Add(this.menuItemGoTime);
 			this.menuItemMenu.MenuItems.Add(this.menuItemGoLog);
 			this.menuItemMenu.MenuItems.Add(this.menuItemGoServers);
@@ -344,9 +344,9 @@ namespace GTimeSync.Forms {
 			this.menuItemSyncronize.Text = "Syncronize clock";
 			this.menuItemSyncronize.Click += new System.EventHandler(this.menuItemSyncronize_Click);
 			// 
-			// menuItem3
+			// menuItemSeparator2
 			// 
-			this.menuItem3.Text = "-";
+			this.menuItemSeparator2.Text = "-";
 			// 
 			// menuItemGoTime
 			// 
@@ -407,7 +407,7 @@ namespace GTimeSync.Forms {
 		private System.Windows.Forms.MenuItem menuItemMenu;
 		private Microsoft.WindowsCE.Forms.InputPanel inputPanel;
 		private System.Windows.Forms.MenuItem menuItemGetTime;
-		private System.Windows.Forms.MenuItem menuItem3;
+		private System.Windows.Forms.MenuItem menuItemSeparator2;
 		private System.Windows.Forms.MenuItem menuItemGoTime;
 		private System.Windows.Forms.MenuItem menuItemGoLog;
 		private System.Windows.Forms.MenuItem menuItemGoServers;
@@ -415,7 +415,7 @@ namespace GTimeSync.Forms {
 		private System.Windows.Forms.MenuItem menuItemSyncronize;
 		private System.Windows.Forms.ContextMenu contextMenuLog;
 		private System.Windows.Forms.MenuItem menuItemLogSaveToFile;
-		private System.Windows.Forms.MenuItem menuItem2;
+		private System.Windows.Forms.MenuItem menuItemSeparator1;
 		private System.Windows.Forms.MenuItem menuItemLogMailTo;
 		private System.Windows.Forms.Label labelCopyright;
 		private System.Windows.Forms.Panel panelSurface;
