@@ -39,7 +39,7 @@ namespace GTimeSync.Tests
     {
       TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
       listener.Start();
-      background(() =>
+      Background(() =>
       {
         using (TcpClient client = listener.AcceptTcpClient())
           client.GetStream().Write(Encoding.ASCII.GetBytes(text), 0, text.Length);
@@ -52,7 +52,7 @@ namespace GTimeSync.Tests
     {
       UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
       uint seconds = (uint)(utc - new DateTime(1900, 1, 1)).TotalSeconds;
-      background(() =>
+      Background(() =>
       {
         IPEndPoint from = null;
         udp.Receive(ref from);
@@ -69,7 +69,7 @@ namespace GTimeSync.Tests
     public static TimeServerDescriptor Silent()
     {
       UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
-      background(() =>
+      Background(() =>
       {
         IPEndPoint from = null;
         udp.Receive(ref from);
@@ -92,7 +92,8 @@ namespace GTimeSync.Tests
       return new TimeServerDescriptor(protocol, "127.0.0.1", port, TimeServer.DEFAULT_PARSE_MASK);
     }
 
-    private static void background(ThreadStart serveOne)
+    /// <summary>Serves on a background thread, one call of serveOne after another.</summary>
+    public static void Background(ThreadStart serveOne)
     {
       new Thread(() => { while (true) serveOne(); }) { IsBackground = true }.Start();
     }

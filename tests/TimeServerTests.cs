@@ -34,7 +34,7 @@ namespace GTimeSync.Tests
       // The web request goes through a loopback proxy that answers after a second.
       TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
       listener.Start();
-      new Thread(() =>
+      Peers.Background(() =>
       {
         using (TcpClient client = listener.AcceptTcpClient())
         {
@@ -43,7 +43,7 @@ namespace GTimeSync.Tests
           byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Length: 0\r\n\r\n");
           client.GetStream().Write(answer, 0, answer.Length);
         }
-      }) { IsBackground = true }.Start();
+      });
       IWebProxy own = WebRequest.DefaultWebProxy;
       WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
       try
